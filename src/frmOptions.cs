@@ -76,7 +76,7 @@ namespace GaltaRio.Sidebar
 
                         // The last path segment is the folder name, e.g. "...\Skins\Blue" gives
                         // "Blue".
-                        strArray = strVal.Split(new char[] { '\\' });
+                        strArray = strVal.Split(new char[] { '\\', '/' });
                         if (strArray != null && strArray.Length > 0)
                         {
                             cmbSkins.Items.Add(strArray[strArray.Length - 1]);

@@ -95,7 +95,7 @@ namespace GaltaRio.Sidebar
         // Window Variables
         private string PluginFolder = string.Empty;
         private string SkinsFolder = string.Empty;
-        public static string SidebarStartupFolder = string.Concat(Application.StartupPath, "\\di Sidebar");
+        public static string SidebarStartupFolder = Path.Combine(Application.StartupPath, "di Sidebar");
         // Sidebar Constants
         private string FeedsURL = string.Empty;
         private string PopupTitle = string.Empty;
@@ -383,7 +383,7 @@ namespace GaltaRio.Sidebar
         {
             // A skin is a folder under "Skins" named after the current skin. Each image file in it
             // is optional, and a missing file leaves the current image unchanged.
-            string skinFolderPath = Path.Combine(SidebarStartupFolder, "Skins\\" + skinFolderName);
+            string skinFolderPath = Path.Combine(SidebarStartupFolder, "Skins", skinFolderName);
             string skinImgFilePath = string.Empty;
             try
             {
@@ -1358,7 +1358,7 @@ namespace GaltaRio.Sidebar
             RTLPanel MappnlMap = null;
             XPTaskBoxSpecial MapWidgetBox = null;
             string imgPath = string.Empty;
-            string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins\\" + SidebarSetting.CurrentSkin);
+            string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins", SidebarSetting.CurrentSkin);
             // Nothing is created for an empty path or a missing file, so that slot gets no map box
             // at all.
             if (!string.IsNullOrEmpty(mapPresentationFilePath))
@@ -1639,7 +1639,7 @@ namespace GaltaRio.Sidebar
             RTLPanel GraphpnlMap = null;
             XPTaskBoxSpecial GraphWidgetBox = null;
             string imgPath = string.Empty;
-            string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins\\" + SidebarSetting.CurrentSkin);
+            string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins", SidebarSetting.CurrentSkin);
             try
             {
                 graphPreviewControl1 = new GaltaRio.UC.DI_UCGraphPreviewControl.GraphPreviewControl();
@@ -1847,7 +1847,7 @@ namespace GaltaRio.Sidebar
             RTLPanel TablepnlTable = null;
             XPTaskBoxSpecial TableWidgetBox = null;
             string imgPath = string.Empty;
-            string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins\\" + SidebarSetting.CurrentSkin);
+            string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins", SidebarSetting.CurrentSkin);
             try
             {
                 tablePreviewControl1 = new GaltaRio.UC.DI_UCTablePreviewControl.TablePreviewControl();
@@ -2362,6 +2362,9 @@ namespace GaltaRio.Sidebar
         public frmSidebar()
         {
             InitializeComponent();
+            // Under Mono, Load is raised while the handle is being created, before Invoke knows
+            // the form's thread; with the handle made here, ThreadProc's Invoke reaches the UI thread.
+            CreateHandle();
         }
 
         protected override void Dispose(bool disposing)

@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GaltaRio.Sidebar.Tests
+{
+    public class SidebarTests
+    {
+        [Fact]
+        public void StartParksTheBarAtTheRightEdgeAndTheMouseSlidesItOpenAndShut()
+        {
+            using (Sidebar sidebar = new Sidebar().Start())
+            {
+                frmSidebar form = sidebar.Form;
+                int right = Screen.PrimaryScreen.Bounds.Right;
+                Assert.True(Sidebar.WaitFor(() => form.Left == right - 2));
+                Assert.True(sidebar.Field<Control>("GalleryWidgetBox").Visible);
+
+                Sidebar.Call(form, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 300, 0));
+                Assert.Equal(right - form.Width, form.Left);
+
+                Cursor.Position = new Point(form.Left - 50, 300);
+                Assert.True(Sidebar.WaitFor(() => form.Left == right - 2));
+            }
+        }
+
+        [Fact]
+        public void CloseSavesTheSettingsAndEmptiesTheTempFolder()
+        {
+            using (Sidebar sidebar = new Sidebar().Start())
+            {
+                string temp = Path.Combine(sidebar.Folder, "Temp");
+                File.WriteAllText(Path.Combine(temp, "left.over"), "x");
+                sidebar.Settings.CurrentSkin = "Blue";
+
+                sidebar.Field<Button>("btnClose").PerformClick();
+                Sidebar.Pump(50);
+
+                Assert.True(sidebar.Form.IsDisposed);
+                Assert.Equal("Blue", sidebar.SavedSettings().CurrentSkin);
+                Assert.Empty(Directory.GetFiles(temp));
+            }
+        }
+    }
+}
