@@ -41,6 +41,12 @@ namespace GaltaRio.Sidebar.Tests
             return this;
         }
 
+        /// <summary>A click at the given point of a control, as the mouse gives it.</summary>
+        public static void Click(Control control, int x, int y)
+        {
+            Call(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
@@ -61,7 +67,42 @@ namespace GaltaRio.Sidebar.Tests
 
         public T Field<T>(string name)
         {
-            return (T)typeof(frmSidebar).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return Field<T>(Form, name);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>An Options.xml holding the given elements.</summary>
+        public static string Options(params string[] elements)
+        {
+            return "<SideBarSettings>" + string.Concat(elements) + "</SideBarSettings>";
+        }
+
+        /// <summary>
+        /// Runs the action on the first visible form that matches, once, from a timer of the
+        /// caller's thread: a modal dialog shown after this call gets it.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> action, Func<T, bool> match = null) where T : System.Windows.Forms.Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form form in Application.OpenForms)
+                {
+                    T found = form as T;
+                    if (found != null && found.Visible && (match == null || match(found)))
+                    {
+                        timer.Dispose();
+                        action(found);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
 
         public object Call(string name, params object[] args)
@@ -87,6 +128,30 @@ namespace GaltaRio.Sidebar.Tests
         public SideBarSettings SavedSettings()
         {
             return (SideBarSettings)typeof(SideBarSettings).GetMethod("Load", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { OptionsPath });
+        }
+
+        /// <summary>
+        /// The sample adaptation install, listed in DIAdaptations.xml where the program looks for
+        /// it (the folder of the running executable, here the test host's), until disposed.
+        /// </summary>
+        public static IDisposable InstallAdaptations()
+        {
+            string list = Path.Combine(Application.StartupPath, "DIAdaptations.xml");
+            string xml = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DIAdaptations.xml"));
+            File.WriteAllText(list, xml.Replace(">Sample Adaptation</AdaptationFolder>", ">" + SampleAdaptation + "</AdaptationFolder>"));
+            return new Cleanup(() => File.Delete(list));
+        }
+
+        public static string SampleAdaptation
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sample Adaptation"); }
+        }
+
+        private sealed class Cleanup : IDisposable
+        {
+            private readonly Action Action;
+            public Cleanup(Action action) { Action = action; }
+            public void Dispose() { Action(); }
         }
 
         public void Close()
