@@ -46,6 +46,21 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations
         }
 
         /// <summary>
+        /// The presentation in the file, or null when it can't be read as a workbook.
+        /// </summary>
+        internal static T TryRead<T>(string path) where T : Presentation, new()
+        {
+            try
+            {
+                return Read<T>(path);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// The presentation as the text the map preview control takes (XML). Throws when the file
         /// cannot be read as a workbook.
         /// </summary>

@@ -33,7 +33,7 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
             set
             {
                 _GraphPresentation = value;
-                if (value != null) Surface.ShowDrawing(value.DrawBars);
+                Surface.ShowDrawing(value == null ? null : new Func<Size, Image>(value.DrawBars));
             }
         }
 
@@ -65,12 +65,13 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         }
 
         /// <summary>
-        /// Loads the presentation file, draws it and raises PreviewGenerated.
+        /// Loads the presentation file, draws it and raises PreviewGenerated; a file that isn't a
+        /// workbook shows nothing.
         /// </summary>
         public void SetGraphPreview(string presentationFilePath)
         {
-            GraphPresentation = Presentation.Read<GraphPresentation>(presentationFilePath);
-            if (PreviewGenerated != null) PreviewGenerated(this);
+            GraphPresentation = Presentation.TryRead<GraphPresentation>(presentationFilePath);
+            if (GraphPresentation != null && PreviewGenerated != null) PreviewGenerated(this);
         }
     }
 }

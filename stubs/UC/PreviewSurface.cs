@@ -66,7 +66,8 @@ namespace GaltaRio.UC.Common
         }
 
         /// <summary>
-        /// Shows what the renderer draws at the control's size, drawn again on a resize.
+        /// Shows what the renderer draws at the control's size, drawn again on a resize; nothing
+        /// for a null renderer.
         /// </summary>
         internal void ShowDrawing(Func<Size, Image> renderer)
         {
@@ -77,7 +78,9 @@ namespace GaltaRio.UC.Common
 
         private void Render()
         {
-            if (Renderer != null && Picture.Width > 0 && Picture.Height > 0)
+            if (Renderer == null)
+                Picture.Image = null;
+            else if (Picture.Width > 0 && Picture.Height > 0)
                 Picture.Image = Renderer(Picture.Size);
         }
 

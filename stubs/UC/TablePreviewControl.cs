@@ -30,7 +30,12 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         public TablePresentation TablePresentation
         {
             get { return _TablePresentation; }
-            set { _TablePresentation = value; if (value != null) Surface.ShowTable(value); }
+            set
+            {
+                _TablePresentation = value;
+                if (value != null) Surface.ShowTable(value);
+                else Surface.ShowDrawing(null);
+            }
         }
 
         public string Title
@@ -39,11 +44,11 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         }
 
         /// <summary>
-        /// Shows the table of the given presentation file.
+        /// Shows the table of the given presentation file (nothing when it isn't a workbook).
         /// </summary>
         public string PreviewTablePresentation
         {
-            set { TablePresentation = Presentation.Read<TablePresentation>(value); }
+            set { TablePresentation = Presentation.TryRead<TablePresentation>(value); }
         }
 
         public bool DisplaySaveButton { get; set; }
@@ -59,12 +64,13 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         }
 
         /// <summary>
-        /// Loads the presentation file, shows it and raises PreviewGenerated.
+        /// Loads the presentation file, shows it and raises PreviewGenerated; a file that isn't a
+        /// workbook shows nothing.
         /// </summary>
         public void SetTablePreview(string presentationFilePath)
         {
-            TablePresentation = Presentation.Read<TablePresentation>(presentationFilePath);
-            if (PreviewGenerated != null) PreviewGenerated(this);
+            TablePresentation = Presentation.TryRead<TablePresentation>(presentationFilePath);
+            if (TablePresentation != null && PreviewGenerated != null) PreviewGenerated(this);
         }
     }
 }
