@@ -60,7 +60,7 @@ namespace GaltaRio.UC.DI_UCRSSReader
             AddButton.Click += AddButton_Click;
             FeedURLBox.Dock = DockStyle.Fill;
             AddPanel.Dock = DockStyle.Bottom;
-            AddPanel.Height = FeedURLBox.PreferredHeight;
+            AddPanel.Height = AddButton.Height;
             AddPanel.Controls.Add(FeedURLBox);
             AddPanel.Controls.Add(AddButton);
             Controls.Add(Items);
