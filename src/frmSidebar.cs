@@ -2098,7 +2098,7 @@ namespace GaltaRio.Sidebar
                         factsHTMLPath = Path.Combine(FactsFolder, FACTS_HTML_FILENAME);
                         // The page reads its source file and element name from this query string,
                         // and the "more" popup passes "description" instead of "title".
-                        factsHTMLPath += "?filename=facts.xml&elementName=title";
+                        factsHTMLPath += "?filename=Facts.xml&elementName=title";
                         webBrowserFacts.Navigate(factsHTMLPath);
                     }
                 }
@@ -2128,7 +2128,7 @@ namespace GaltaRio.Sidebar
             {
                 factsHTMLPath = Path.Combine(FactsFolder, FACTS_HTML_FILENAME);
                 // The popup shows the same facts page with the description element.
-                frmPopup frmpopup = new frmPopup(factsHTMLPath, "filename=facts.xml&elementName=description", "Fact of the Week");
+                frmPopup frmpopup = new frmPopup(factsHTMLPath, "filename=Facts.xml&elementName=description", "Fact of the Week");
                 frmpopup.Size = new Size(650, 600);
                 // The popup is aligned with the top of the label's parent widget and clamped to
                 // the sidebar's bottom, in the same way as the RSS popup.
