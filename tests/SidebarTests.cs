@@ -26,6 +26,29 @@ namespace GaltaRio.Sidebar.Tests
         }
 
         [Fact]
+        public void UncheckingAutoHideDocksTheBarAtFullHeightAndCheckingItHidesItAgain()
+        {
+            using (Sidebar sidebar = new Sidebar().Start())
+            {
+                frmSidebar form = sidebar.Form;
+                ToolStripMenuItem autoHide = sidebar.Field<ToolStripMenuItem>("AutoHideToolStripMenuItem");
+                int right = Screen.PrimaryScreen.Bounds.Right;
+                Cursor.Position = new Point(0, 300);
+
+                autoHide.PerformClick();
+                Assert.True(sidebar.Settings.Dockable);
+                Assert.Equal(Screen.PrimaryScreen.WorkingArea.Height, form.Height);
+                Assert.True(Sidebar.WaitFor(() => form.Left == right - form.Width));
+                Sidebar.Pump(1200);
+                Assert.Equal(right - form.Width, form.Left);
+
+                autoHide.PerformClick();
+                Assert.False(sidebar.Settings.Dockable);
+                Assert.True(Sidebar.WaitFor(() => form.Left == right - 2));
+            }
+        }
+
+        [Fact]
         public void CloseSavesTheSettingsAndEmptiesTheTempFolder()
         {
             using (Sidebar sidebar = new Sidebar().Start())
