@@ -41,9 +41,15 @@ namespace GaltaRio.UC.Common
             Toolbar.Items.Add("Full view", null, delegate { fullModeClicked(); });
             owner.Controls.AddRange(new Control[] { Picture, Grid, Loader, Toolbar });
             owner.Resize += delegate { Render(); };
-            owner.MouseEnter += delegate { if (_AutoHideToolbar) Toolbar.Visible = true; };
             Picture.MouseEnter += delegate { if (_AutoHideToolbar) Toolbar.Visible = true; };
-            Picture.MouseLeave += delegate { if (_AutoHideToolbar) Toolbar.Visible = false; };
+            Picture.MouseLeave += delegate { HideToolbarUnlessOver(); };
+            Toolbar.MouseLeave += delegate { HideToolbarUnlessOver(); };
+        }
+
+        private void HideToolbarUnlessOver()
+        {
+            if (_AutoHideToolbar && !Owner.ClientRectangle.Contains(Owner.PointToClient(Cursor.Position)))
+                Toolbar.Visible = false;
         }
 
         internal ToolStrip ToolStrip
