@@ -26,6 +26,17 @@ namespace GaltaRio.Sidebar.Tests
         }
 
         [Fact]
+        public void AnUnreadableOptionsFileStartsWithTheDefaults()
+        {
+            using (Sidebar sidebar = new Sidebar("<SideBarSettings><CurrentSkin>Blue").Start())
+            {
+                Assert.Equal("Default", sidebar.Settings.CurrentSkin);
+                Assert.Equal(5, sidebar.Settings.TablePresentationTitles.Count);
+                Assert.True(sidebar.Field<Control>("RSSWidgetBox").Visible);
+            }
+        }
+
+        [Fact]
         public void UncheckingAutoHideDocksTheBarAtFullHeightAndCheckingItHidesItAgain()
         {
             using (Sidebar sidebar = new Sidebar().Start())
