@@ -18,10 +18,7 @@ namespace GaltaRio.Sidebar.Tests
                 object[] listed = null;
                 Sidebar.WhenShown<frmOptions>(options =>
                 {
-                    ComboBox adaptations = Sidebar.Field<ComboBox>(options, "cmbAdaptation");
-                    listed = new object[adaptations.Items.Count];
-                    adaptations.Items.CopyTo(listed, 0);
-                    adaptations.SelectedItem = "Sample Adaptation";
+                    listed = Sidebar.Choose(options, "cmbAdaptation", "Sample Adaptation");
                     Sidebar.Field<Button>(options, "btnOK").PerformClick();
                 });
                 sidebar.Field<Button>("btnOptions").PerformClick();

@@ -60,10 +60,7 @@ namespace GaltaRio.Sidebar.Tests
                 object[] skins = null;
                 Sidebar.WhenShown<frmOptions>(options =>
                 {
-                    ComboBox combo = Sidebar.Field<ComboBox>(options, "cmbSkins");
-                    skins = new object[combo.Items.Count];
-                    combo.Items.CopyTo(skins, 0);
-                    combo.SelectedItem = "Blue";
+                    skins = Sidebar.Choose(options, "cmbSkins", "Blue");
                     Sidebar.Field<Button>(options, "btnOK").PerformClick();
                 });
                 sidebar.Field<Button>("btnOptions").PerformClick();

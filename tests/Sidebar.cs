@@ -75,6 +75,16 @@ namespace GaltaRio.Sidebar.Tests
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
+        /// <summary>Chooses the item in a combo box of the form; returns the items it lists.</summary>
+        public static object[] Choose(object form, string comboBox, string item)
+        {
+            ComboBox combo = Field<ComboBox>(form, comboBox);
+            object[] items = new object[combo.Items.Count];
+            combo.Items.CopyTo(items, 0);
+            combo.SelectedItem = item;
+            return items;
+        }
+
         /// <summary>An Options.xml holding the given elements.</summary>
         public static string Options(params string[] elements)
         {
