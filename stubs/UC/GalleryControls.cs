@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using GaltaRio.UC.Common;
 
 namespace GaltaRio.UC.DI_UCGalleryPreviewControl
 {
@@ -40,13 +41,6 @@ namespace GaltaRio.UC.DI_UCGalleryPreviewControl
             return pictures;
         }
 
-        internal static Image LoadPicture(string path)
-        {
-            using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(path)))
-            using (Image image = Image.FromStream(stream))
-                return new Bitmap(image);
-        }
-
         public void DIGalleryPreviewControl_Load(string galleryDatabasePath)
         {
             Thumbnails.Controls.Clear();
@@ -56,7 +50,7 @@ namespace GaltaRio.UC.DI_UCGalleryPreviewControl
                 PictureBox thumbnail = new PictureBox();
                 thumbnail.Size = new Size(80, 60);
                 thumbnail.SizeMode = PictureBoxSizeMode.Zoom;
-                thumbnail.Image = LoadPicture(pictures[i]);
+                thumbnail.Image = PreviewSurface.LoadImage(pictures[i]);
                 thumbnail.Tag = i;
                 thumbnail.Cursor = Cursors.Hand;
                 thumbnail.Click += delegate(object sender, EventArgs e) { ShowItem((int)((Control)sender).Tag); };
@@ -139,7 +133,7 @@ namespace GaltaRio.UC.DI_UCGalleryObjectPreviewControl
         public void Show(int presentationID, int index, int total)
         {
             List<string> pictures = DIGalleryPreviewControl.GetPictureFiles(GalleryDatabasePath);
-            Picture.Image = DIGalleryPreviewControl.LoadPicture(pictures[presentationID]);
+            Picture.Image = PreviewSurface.LoadImage(pictures[presentationID]);
             CurrentIndex = index;
             Position.Text = (index + 1) + " / " + total;
             Show();

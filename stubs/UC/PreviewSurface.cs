@@ -96,11 +96,19 @@ namespace GaltaRio.UC.Common
         internal void ShowImageFile(string path)
         {
             if (!File.Exists(path)) return;
-            Image image;
-            using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(path)))
-            using (Image read = Image.FromStream(stream))
-                image = new Bitmap(read);
+            Image image = LoadImage(path);
             ShowDrawing(delegate { return image; });
+        }
+
+        /// <summary>
+        /// An image file read through a stream (Image.FromFile maps no backslash paths) and
+        /// copied, so the file is not kept open.
+        /// </summary>
+        internal static Image LoadImage(string path)
+        {
+            using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(path)))
+            using (Image image = Image.FromStream(stream))
+                return new Bitmap(image);
         }
 
         internal void ShowTable(Presentation presentation)
