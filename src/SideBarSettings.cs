@@ -292,8 +292,8 @@ namespace GaltaRio.Sidebar
         #region Methods
 
         /// <summary>
-        /// Writes the whole object to OptionsFilePath and replaces any earlier file. Every error is
-        /// swallowed, so a failed save shows no sign to the caller.
+        /// Writes the whole object to OptionsFilePath and replaces any earlier file. An error is
+        /// passed to the shared handler, which reports it.
         /// </summary>
         internal void Save()
         {
@@ -301,14 +301,16 @@ namespace GaltaRio.Sidebar
             {
                 XmlSerializer serializer =
                 new XmlSerializer(typeof(SideBarSettings));
-                // If Serialize throws, Close is never reached and the writer stays open until it
-                // is finalized.
-                StreamWriter writer = new StreamWriter(OptionsFilePath);
-                serializer.Serialize(writer, this);
-                writer.Close();
+                // The writer is closed even if Serialize throws, so the file is not left locked.
+                using (StreamWriter writer = new StreamWriter(OptionsFilePath))
+                {
+                    serializer.Serialize(writer, this);
+                    writer.Close();
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                GaltaRio.Lib.DI_LibBAL.ExceptionHandler.ExceptionFacade.ThrowException(ex);
             }
         }
 
@@ -324,14 +326,16 @@ namespace GaltaRio.Sidebar
                 try
                 {
                     XmlSerializer deserializer = new XmlSerializer(typeof(SideBarSettings));
-                    StreamReader reader = new StreamReader(settingsFilePath);
+                    // The reader is closed even if Deserialize throws, so a later Save can write.
+                    using (StreamReader reader = new StreamReader(settingsFilePath))
+                    {
+                        settings = (SideBarSettings)deserializer.Deserialize(reader);
+                        // The path is private and so never in the file; it is restored here so Save
+                        // writes back to the same place.
+                        settings.OptionsFilePath = settingsFilePath;
 
-                    settings = (SideBarSettings)deserializer.Deserialize(reader);
-                    // The path is private and so never in the file; it is restored here so Save
-                    // writes back to the same place.
-                    settings.OptionsFilePath = settingsFilePath;
-
-                    reader.Close();
+                        reader.Close();
+                    }
                 }
                 catch (Exception ex)
                 {

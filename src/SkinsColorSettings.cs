@@ -49,8 +49,8 @@ namespace GaltaRio.Sidebar
         #region Methods
 
         /// <summary>
-        /// Errors are swallowed; a failed write leaves the old file in place or only partly
-        /// written, with nothing reported.
+        /// A failed write leaves the old file in place or only partly written; the error is
+        /// passed to the shared handler, which reports it.
         /// </summary>
         internal void Save()
         {
@@ -58,12 +58,15 @@ namespace GaltaRio.Sidebar
             {
                 XmlSerializer serializer =
                 new XmlSerializer(typeof(SkinsColorSettings));
-                StreamWriter writer = new StreamWriter(SettingFileName);
-                serializer.Serialize(writer, this);
-                writer.Close();
+                using (StreamWriter writer = new StreamWriter(SettingFileName))
+                {
+                    serializer.Serialize(writer, this);
+                    writer.Close();
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                GaltaRio.Lib.DI_LibBAL.ExceptionHandler.ExceptionFacade.ThrowException(ex);
             }
         }
 
@@ -79,11 +82,13 @@ namespace GaltaRio.Sidebar
                 try
                 {
                     XmlSerializer deserializer = new XmlSerializer(typeof(SkinsColorSettings));
-                    StreamReader reader = new StreamReader(settingsFilePath);
-
-                    settings = (SkinsColorSettings)deserializer.Deserialize(reader);
-                    settings.SettingFileName = settingsFilePath;
-                    reader.Close();
+                    // The reader is closed even if Deserialize throws, so the file is not left locked.
+                    using (StreamReader reader = new StreamReader(settingsFilePath))
+                    {
+                        settings = (SkinsColorSettings)deserializer.Deserialize(reader);
+                        settings.SettingFileName = settingsFilePath;
+                        reader.Close();
+                    }
 
                 }
                 catch (Exception ex)
