@@ -39,9 +39,8 @@ namespace GaltaRio.Sidebar
         }
 
         /// <summary>
-        /// Runs only when a SidebarSetting has been assigned before the form is shown. Any
-        /// exception is swallowed, so the dialog can open with only the controls filled before the
-        /// failure.
+        /// Runs only when a SidebarSetting has been assigned before the form is shown. An exception
+        /// is reported, and the dialog opens with only the controls filled before the failure.
         /// </summary>
         private void frmOptions_Load(object sender, EventArgs e)
         {
@@ -65,8 +64,10 @@ namespace GaltaRio.Sidebar
                     lstWidgets.Items[5].Checked = SidebarSetting.FactOfWeekVisible;
                     lstWidgets.Items[6].Checked = SidebarSetting.GoogleEarthVisible;
                     
-                    // The skin name is each subfolder's name under the Skins folder.
-                    string[] skins = Directory.GetDirectories(Path.Combine(SidebarStartupFolder, "Skins"));
+                    // The skin name is each subfolder's name under the Skins folder. Without that
+                    // folder no skin is listed, and the lists below are still filled.
+                    string skinsFolder = Path.Combine(SidebarStartupFolder, "Skins");
+                    string[] skins = Directory.Exists(skinsFolder) ? Directory.GetDirectories(skinsFolder) : new string[0];
                     string strVal;
                     string[] strArray;
 
@@ -95,8 +96,9 @@ namespace GaltaRio.Sidebar
                     
                     FillRSSFeedListView();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    GaltaRio.Lib.DI_LibBAL.ExceptionHandler.ExceptionFacade.ThrowException(ex);
                 }
             }
         }
@@ -209,6 +211,7 @@ namespace GaltaRio.Sidebar
                     FillRSSFeedListView();
                 }
             }
+            addFeed.Dispose();
         }
 
         private void btnDeleteFeed_Click(object sender, EventArgs e)
@@ -251,6 +254,7 @@ namespace GaltaRio.Sidebar
                         FillRSSFeedListView();
                     }
                 }
+                addFeed.Dispose();
             }
         }
        
@@ -422,8 +426,8 @@ namespace GaltaRio.Sidebar
                                     foreach (string file in Directory.GetFiles(ExportFolderPath))
                                     {
                                         // If a file cannot be deleted, the rest of this item is
-                                        // skipped: the row stays and its title is kept. Other
-                                        // checked items are still processed.
+                                        // skipped and the error is reported: the row stays and its
+                                        // title is kept. Other checked items are still processed.
                                         File.Delete(file);
                                     }
                                 }
@@ -448,9 +452,10 @@ namespace GaltaRio.Sidebar
                                         break;                                                                        
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
                                 //Exception returned from here mainly due to file Locking....
+                                GaltaRio.Lib.DI_LibBAL.ExceptionHandler.ExceptionFacade.ThrowException(ex);
                             }                    
                         }
 

@@ -51,6 +51,25 @@ namespace GaltaRio.Sidebar.Tests
         }
 
         [Fact]
+        public void OptionsListsTheFeedsWhenTheSkinsFolderIsMissing()
+        {
+            using (Sidebar sidebar = new Sidebar(Sidebar.Options("<RSSFeedsURL>" + Feed(FeedURL, "Sample feed", false) + "</RSSFeedsURL>")))
+            {
+                Directory.Delete(Path.Combine(sidebar.Folder, "Skins"), true);
+                sidebar.Start();
+                int listed = -1;
+                Sidebar.WhenShown<frmOptions>(options =>
+                {
+                    listed = Sidebar.Field<ListView>(options, "lstRss").Items.Count;
+                    Sidebar.Field<Button>(options, "button2").PerformClick();
+                });
+                sidebar.Field<Button>("btnOptions").PerformClick();
+
+                Assert.Equal(1, listed);
+            }
+        }
+
+        [Fact]
         public void AFeedAddedInTheReaderIsSavedAtOnce()
         {
             using (Sidebar sidebar = new Sidebar().Start())
