@@ -294,8 +294,9 @@ namespace GaltaRio.Sidebar
                 // normal form processing continues.
                 base.WndProc(ref m);
             }
-            catch
+            catch (Exception ex)
             {
+                GaltaRio.Lib.DI_LibBAL.ExceptionHandler.ExceptionFacade.ThrowException(ex);
             }
         }
         //========================================
@@ -328,6 +329,8 @@ namespace GaltaRio.Sidebar
         {
             //Calling function to check for sidebar process running in system to determine if sidebar is already running.
             CheckAndExit();
+            // A duplicate instance has been disposed by CheckAndExit and goes no further.
+            if (IsDisposed) return;
             //Set forms position (i.e. Docks sidebar to Primary desktop right corner)
             //So that sidebar will not get hidden after loading is complete.
             this.Left = Screen.PrimaryScreen.WorkingArea.Right - this.Width;
@@ -337,8 +340,8 @@ namespace GaltaRio.Sidebar
             OriginalFormHeight = this.Height;
             //Register the screen so that other applications don't overthrow this sidebar.
             RegisterBar();
-            // From here on, Closing will unregister the bar and save settings. CheckAndExit resets
-            // this flag to false for a duplicate instance.
+            // From here on, Closing will unregister the bar and save settings. A duplicate instance
+            // has returned above and never sets this flag.
             IsSidebarLoaded = true;
             // The bar starts in the hidden state. The timer will park it at the right edge with
             // only MinimumWidth showing.
@@ -529,9 +532,9 @@ namespace GaltaRio.Sidebar
             }
             foreach (object obj in ParToRemove)
             {
-                // Removing a box does not dispose it, so its preview control and images stay alive
-                // until they are collected.
+                // The removed box is disposed with its preview control and images.
                 pnlMain.Controls.Remove((XPTaskBoxSpecial)obj);
+                ((XPTaskBoxSpecial)obj).Dispose();
             }
         }
         /// <summary>
@@ -1177,7 +1180,7 @@ namespace GaltaRio.Sidebar
                 }
                 else if (widgetObj.Name.Contains("GraphWidget"))
                 {
-                    if (serialNumber <= SidebarSetting.IsMapWidgetExpanded.Length) SidebarSetting.IsGraphWidgetExpanded[serialNumber - 1] = false;
+                    if (serialNumber <= SidebarSetting.IsGraphWidgetExpanded.Length) SidebarSetting.IsGraphWidgetExpanded[serialNumber - 1] = false;
                 }
                 else if (widgetObj.Name.Contains("TableWidget"))
                 {
@@ -1263,9 +1266,9 @@ namespace GaltaRio.Sidebar
                 {
                     RSSWidgetBox.Height = 210;
                     // Feeds are fetched on a low-priority thread only when they are not loaded
-                    // yet. The cursor changes back right away, because Start does not wait for the
-                    // thread.
-                    if (!rssReaderControl1.IsRSSLoaded)
+                    // yet and no earlier fetch is still running. The cursor changes back right
+                    // away, because Start does not wait for the thread.
+                    if (!rssReaderControl1.IsRSSLoaded && (ThreadLoadRSS == null || !ThreadLoadRSS.IsAlive))
                     {
                         RSSWidgetBox.Cursor = Cursors.WaitCursor;
                         ThreadLoadRSS = new Thread(new ThreadStart(LoadRssWidget));
@@ -1287,14 +1290,14 @@ namespace GaltaRio.Sidebar
         }
 
         /// <summary>
-        /// This runs on the worker thread started from WidgetBox_Expanded and works directly on UI
-        /// controls from that thread.
+        /// This runs on the worker thread started from WidgetBox_Expanded. The reader control
+        /// passes its own work to the UI thread, and the panels are shown on the UI thread.
         /// </summary>
         private void LoadRssWidget()
         {
             rssReaderControl1.ClearRSS();
             rssReaderControl1.RSSReaderControl_Load(RSSFolder, SidebarSetting.RSSFeedsURL, false);
-            rssReaderControl1.Visible = pnlRSS.Visible = true;
+            this.Invoke(new MethodInvoker(delegate { rssReaderControl1.Visible = pnlRSS.Visible = true; }));
         }
 
         #region RSS Control events - DIRSSReaderControl Controls has item clicked and feed added features.
@@ -1441,10 +1444,10 @@ namespace GaltaRio.Sidebar
                     if (string.IsNullOrEmpty(SidebarSetting.MapPresentationTitles[MapSerialNumber - 1])) SidebarSetting.MapVisibility[MapSerialNumber - 1] = 1;
                     if (SidebarSetting.IsMapWidgetExpanded[MapSerialNumber - 1])
                     {
-                        // The preview image is copied to a unique temp name based on ticks. The
-                        // control then reads the copy, and the copy is deleted when the temp
-                        // folder is cleared on close.
-                        string tempPreviewPath = Path.Combine(TempFolder, DateTime.Now.Ticks.ToString() + ".png");
+                        // The preview image is copied to a unique temp name based on ticks and the
+                        // slot. The control then reads the copy, and the copy is deleted when the
+                        // temp folder is cleared on close.
+                        string tempPreviewPath = Path.Combine(TempFolder, DateTime.Now.Ticks.ToString() + "_" + MapSerialNumber + ".png");
                         string actualPreviewpath = Path.Combine(Path.GetDirectoryName(mapPresentationFilePath), PREVIEW_IMAGE_NAME + ".png");
                         try
                         {

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using GaltaRio.UC.DI_UCRSSReader;
 using SteepValley.Windows.Forms.ThemedControls;
@@ -48,6 +51,46 @@ namespace GaltaRio.Sidebar.Tests
                 Assert.Equal("Sample feed", title);
                 Assert.False(frmPopup.PopupOpened);
             }
+        }
+
+        [Fact]
+        public void ExpandingTheBoxAgainWhileAFeedIsStillLoadingListsItOnce()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            byte[] feed = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "feed.xml"));
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext request = server.GetContext();
+                        Thread.Sleep(1000);
+                        request.Response.OutputStream.Write(feed, 0, feed.Length);
+                        request.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+
+            using (Sidebar sidebar = new Sidebar(Sidebar.Options("<RSSFeedsURL>" + Feed(url + "feed.xml", "Slow feed", false) + "</RSSFeedsURL>")).Start())
+            {
+                XPTaskBoxSpecial box = sidebar.Field<XPTaskBoxSpecial>("RSSWidgetBox");
+                Sidebar.Click(box, 20, 10);
+                Sidebar.Click(box, 20, 10);
+                Sidebar.Click(box, 20, 10);
+                TreeView items = (TreeView)Reader(sidebar, "Items");
+                Assert.True(Sidebar.WaitFor(() => items.Nodes.Count > 0));
+                Sidebar.Pump(1500);
+                Assert.Single(items.Nodes);
+            }
+            server.Close();
         }
 
         [Fact]

@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +25,35 @@ namespace GaltaRio.Sidebar.Tests
 
                 Cursor.Position = new Point(form.Left - 50, 300);
                 Assert.True(Sidebar.WaitFor(() => form.Left == right - 2));
+            }
+        }
+
+        [Fact]
+        public void AStartWhileAnotherSidebarRunsClosesQuietly()
+        {
+            // A process of the same name as this one stands for the sidebar already running.
+            using (Sidebar sidebar = new Sidebar())
+            {
+                string running = Path.Combine(sidebar.Folder, Process.GetCurrentProcess().ProcessName);
+                File.Copy("/bin/sleep", running);
+                Exception error = null;
+                ThreadExceptionEventHandler report = (sender, e) => error = e.Exception;
+                Application.ThreadException += report;
+                using (Process other = Process.Start(running, "60"))
+                {
+                    try
+                    {
+                        sidebar.Start();
+                        Assert.True(sidebar.Form.IsDisposed);
+                        Assert.Null(error);
+                        Assert.False(File.Exists(sidebar.OptionsPath));
+                    }
+                    finally
+                    {
+                        Application.ThreadException -= report;
+                        other.Kill();
+                    }
+                }
             }
         }
 
