@@ -29,8 +29,8 @@ namespace GaltaRio.Sidebar
             this.lstWidgets = new System.Windows.Forms.ListView();
             this.Widgets = new System.Windows.Forms.ColumnHeader();
             this.btnOK = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnApply = new System.Windows.Forms.Button();
             this.lblSkins = new System.Windows.Forms.Label();
             this.lblAdaptation = new System.Windows.Forms.Label();
             this.cmbAdaptation = new System.Windows.Forms.ComboBox();
@@ -141,27 +141,27 @@ namespace GaltaRio.Sidebar
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
-            // button2
+            // btnCancel
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Location = new System.Drawing.Point(287, 9);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 6;
-            this.button2.Text = "Cancel";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.buttonCancel_Click);
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.Location = new System.Drawing.Point(287, 9);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 6;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
-            // button3
+            // btnApply
             // 
-            this.button3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button3.Location = new System.Drawing.Point(368, 9);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 7;
-            this.button3.Text = "Apply";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.buttonApply_Click);
+            this.btnApply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnApply.Location = new System.Drawing.Point(368, 9);
+            this.btnApply.Name = "btnApply";
+            this.btnApply.Size = new System.Drawing.Size(75, 23);
+            this.btnApply.TabIndex = 7;
+            this.btnApply.Text = "Apply";
+            this.btnApply.UseVisualStyleBackColor = true;
+            this.btnApply.Click += new System.EventHandler(this.buttonApply_Click);
             // 
             // lblSkins
             // 
@@ -192,9 +192,9 @@ namespace GaltaRio.Sidebar
             // 
             // pnlBottoms
             // 
-            this.pnlBottoms.Controls.Add(this.button2);
+            this.pnlBottoms.Controls.Add(this.btnCancel);
             this.pnlBottoms.Controls.Add(this.btnOK);
-            this.pnlBottoms.Controls.Add(this.button3);
+            this.pnlBottoms.Controls.Add(this.btnApply);
             this.pnlBottoms.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlBottoms.Location = new System.Drawing.Point(0, 374);
             this.pnlBottoms.Name = "pnlBottoms";
@@ -350,7 +350,7 @@ namespace GaltaRio.Sidebar
             this.linkMapDelete.TabStop = true;
             this.linkMapDelete.Text = "Delete";
             this.linkMapDelete.VisitedLinkColor = System.Drawing.Color.Black;
-            this.linkMapDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkMapDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkMapDelete_LinkClicked);
             // 
             // tabGraph
             // 
@@ -404,7 +404,7 @@ namespace GaltaRio.Sidebar
             this.lnkGraphDelete.TabStop = true;
             this.lnkGraphDelete.Text = "Delete";
             this.lnkGraphDelete.VisitedLinkColor = System.Drawing.Color.Black;
-            this.lnkGraphDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            this.lnkGraphDelete.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkGraphDelete_LinkClicked);
             // 
             // tabRSS
             // 
@@ -543,8 +543,8 @@ namespace GaltaRio.Sidebar
         private System.Windows.Forms.ListView lstWidgets;
         private System.Windows.Forms.ColumnHeader Widgets;
         private System.Windows.Forms.Button btnOK;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnApply;
         private System.Windows.Forms.Label lblSkins;
         private System.Windows.Forms.Label lblAdaptation;
         private System.Windows.Forms.ComboBox cmbAdaptation;

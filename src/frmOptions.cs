@@ -305,8 +305,8 @@ namespace GaltaRio.Sidebar
             // Tooltips carry the localized captions of the three bottom buttons.
             ToolTip tooltip = new ToolTip();
             tooltip.SetToolTip(btnOK, DILanguage.GetLanguageString("OK"));
-            tooltip.SetToolTip(button2, DILanguage.GetLanguageString("CANCEL"));
-            tooltip.SetToolTip(button3, DILanguage.GetLanguageString("APPLY"));
+            tooltip.SetToolTip(btnCancel, DILanguage.GetLanguageString("CANCEL"));
+            tooltip.SetToolTip(btnApply, DILanguage.GetLanguageString("APPLY"));
 
             //Links
             lnlAdd.Text = DILanguage.GetLanguageString("ADD");
@@ -472,12 +472,12 @@ namespace GaltaRio.Sidebar
             DeletePresentation(lstTable, Presentation.PresentationType.Table);
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkMapDelete_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DeletePresentation(lstMaps, Presentation.PresentationType.Map);
         }
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkGraphDelete_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DeletePresentation(lstGraph, Presentation.PresentationType.Graph);
         }

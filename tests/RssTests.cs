@@ -104,7 +104,7 @@ namespace GaltaRio.Sidebar.Tests
                 Sidebar.WhenShown<frmOptions>(options =>
                 {
                     listed = Sidebar.Field<ListView>(options, "lstRss").Items.Count;
-                    Sidebar.Field<Button>(options, "button2").PerformClick();
+                    Sidebar.Field<Button>(options, "btnCancel").PerformClick();
                 });
                 sidebar.Field<Button>("btnOptions").PerformClick();
 

@@ -63,7 +63,7 @@ namespace GaltaRio.Sidebar.Tests
                 Sidebar.WhenShown<frmOptions>(options =>
                 {
                     Sidebar.Field<ListView>(options, "lstWidgets").Items[4].Checked = false;
-                    Sidebar.Field<Button>(options, "button2").PerformClick();
+                    Sidebar.Field<Button>(options, "btnCancel").PerformClick();
                 });
                 sidebar.Field<Button>("btnOptions").PerformClick();
 
