@@ -1432,7 +1432,7 @@ namespace GaltaRio.Sidebar
                     mapPreviewControl1.MaskFolderPath = null;
                     mapPreviewControl1.Name = "mapPreviewControl_" + MapSerialNumber;
                     mapPreviewControl1.Size = new System.Drawing.Size(195, 162);
-                    mapPreviewControl1.PreviewGenerated += new GaltaRio.UC.Common.PreviewGeneratedDelegate(mapPreviewControl1_MapPreivewGenerated);
+                    mapPreviewControl1.PreviewGenerated += new GaltaRio.UC.Common.PreviewGeneratedDelegate(mapPreviewControl1_MapPreviewGenerated);
                     mapPreviewControl1.Clicked += new GaltaRio.UC.DI_UCMapPreviewControl.ClickedDelegate(mapPreviewControl1_Clicked);
                     mapPreviewControl1.FullModeClicked += new GaltaRio.UC.DI_UCMapPreviewControl.ClickedDelegate(mapPreviewControl1_Clicked);
                     mapPreviewControl1.ToolbarClicked += new GaltaRio.UC.DI_UCMapPreviewControl.ToolbarClickedDelegate(mapPreviewControl1_ToolbarClicked);
@@ -1601,7 +1601,7 @@ namespace GaltaRio.Sidebar
         /// Preview.png next to the presentation once, so later starts can show the image without
         /// loading the map.
         /// </summary>
-        private void mapPreviewControl1_MapPreivewGenerated(object sender)
+        private void mapPreviewControl1_MapPreviewGenerated(object sender)
         {
             MapPreviewControl mapObj = null;
             XPTaskBoxSpecial widgetObj = null;
@@ -1639,17 +1639,17 @@ namespace GaltaRio.Sidebar
         private void LoadGraphWidget(string presentationFilePath, int GraphSerialNumber)
         {
             GraphPreviewControl graphPreviewControl1 = null;
-            RTLPanel GraphpnlMap = null;
+            RTLPanel GraphpnlGraph = null;
             XPTaskBoxSpecial GraphWidgetBox = null;
             string imgPath = string.Empty;
             string currentSkinFolderPath = Path.Combine(SidebarStartupFolder, "Skins", SidebarSetting.CurrentSkin);
             try
             {
                 graphPreviewControl1 = new GaltaRio.UC.DI_UCGraphPreviewControl.GraphPreviewControl();
-                GraphpnlMap = new RTLPanel();
+                GraphpnlGraph = new RTLPanel();
                 GraphWidgetBox = new XPTaskBoxSpecial();
-                GraphpnlMap.Controls.Add(graphPreviewControl1);
-                GraphWidgetBox.Controls.Add(GraphpnlMap);
+                GraphpnlGraph.Controls.Add(graphPreviewControl1);
+                GraphWidgetBox.Controls.Add(GraphpnlGraph);
                 //
                 // GraphWidgetBox
                 //
@@ -1688,13 +1688,13 @@ namespace GaltaRio.Sidebar
                 // 
                 // pnlGraph
                 // 
-                GraphpnlMap.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                GraphpnlMap.BackColor = Color.Transparent;
-                GraphpnlMap.Location = new Point(0, 40);
-                GraphpnlMap.Name = "pnlGraph_" + GraphSerialNumber;
-                GraphpnlMap.Size = new Size(195, 169);
-                GraphpnlMap.MouseLeave += new EventHandler(frmSidebar_MouseLeave);
-                GraphpnlMap.MouseMove += new MouseEventHandler(frmSidebar_MouseMove);
+                GraphpnlGraph.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                GraphpnlGraph.BackColor = Color.Transparent;
+                GraphpnlGraph.Location = new Point(0, 40);
+                GraphpnlGraph.Name = "pnlGraph_" + GraphSerialNumber;
+                GraphpnlGraph.Size = new Size(195, 169);
+                GraphpnlGraph.MouseLeave += new EventHandler(frmSidebar_MouseLeave);
+                GraphpnlGraph.MouseMove += new MouseEventHandler(frmSidebar_MouseMove);
                 // 
                 // graphPreviewControl1
                 //
@@ -1705,7 +1705,7 @@ namespace GaltaRio.Sidebar
                 graphPreviewControl1.Size = new Size(195, 162);
                 graphPreviewControl1.FullMode_Clicked += new GaltaRio.UC.DI_UCGraphPreviewControl.ClickedDelegate(GraphPreviewControl1_Clicked);
                 graphPreviewControl1.Clicked += new GaltaRio.UC.DI_UCGraphPreviewControl.ClickedDelegate(GraphPreviewControl1_Clicked);
-                graphPreviewControl1.PreviewGenerated += new GaltaRio.UC.Common.PreviewGeneratedDelegate(GraphPreviewControl2_PreviewGenerated);
+                graphPreviewControl1.PreviewGenerated += new GaltaRio.UC.Common.PreviewGeneratedDelegate(GraphPreviewControl1_PreviewGenerated);
                 graphPreviewControl1.DisplaySaveButton = false;
                 graphPreviewControl1.TemplateFilePath = GraphTemplatePath;
 
@@ -1763,7 +1763,7 @@ namespace GaltaRio.Sidebar
             }
         }
 
-        private void GraphPreviewControl2_PreviewGenerated(object sender)
+        private void GraphPreviewControl1_PreviewGenerated(object sender)
         {
             GraphPreviewControl graphObj = null;
             XPTaskBoxSpecial widgetObj = null;
@@ -1913,7 +1913,7 @@ namespace GaltaRio.Sidebar
                 tablePreviewControl1.Size = new Size(195, 162);
                 tablePreviewControl1.FullMode_Clicked += new GaltaRio.UC.DI_UCTablePreviewControl.ClickedDelegate(TablePreviewControl1_Clicked);
                 tablePreviewControl1.Clicked += new GaltaRio.UC.DI_UCTablePreviewControl.ClickedDelegate(TablePreviewControl1_Clicked);
-                tablePreviewControl1.PreviewGenerated += new GaltaRio.UC.Common.PreviewGeneratedDelegate(TablePreviewControl2_PreviewGenerated);
+                tablePreviewControl1.PreviewGenerated += new GaltaRio.UC.Common.PreviewGeneratedDelegate(TablePreviewControl1_PreviewGenerated);
                 tablePreviewControl1.DisplaySaveButton = false;
 
                 if (string.IsNullOrEmpty(SidebarSetting.TablePresentationTitles[TableSerialNumber - 1])) SidebarSetting.TableVisibility[TableSerialNumber - 1] = 1;
@@ -1966,7 +1966,7 @@ namespace GaltaRio.Sidebar
             }
         }
 
-        private void TablePreviewControl2_PreviewGenerated(object sender)
+        private void TablePreviewControl1_PreviewGenerated(object sender)
         {
             TablePreviewControl tableObj = null;
             XPTaskBoxSpecial widgetObj = null;
