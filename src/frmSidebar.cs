@@ -151,7 +151,7 @@ namespace GaltaRio.Sidebar
                 // message id. WndProc compares each incoming message with uCallBack to find them.
                 uCallBack = RegisterWindowMessage("AppBarMessage");
                 abd.uCallbackMessage = uCallBack;
-                uint ret = SHAppBarMessage((int)ABMsg.ABM_NEW, ref abd);
+                SHAppBarMessage((int)ABMsg.ABM_NEW, ref abd);
                 // The flag is set before ABSetPos, so a second call to RegisterBar always takes
                 // the ABM_REMOVE branch, even if the shell refused ABM_NEW.
                 fBarRegistered = true;
@@ -253,13 +253,11 @@ namespace GaltaRio.Sidebar
                 // match this test.
                 if (m.Msg == uCallBack)
                 {
-                    IntPtr param = m.WParam;
-                    int vall = param.ToInt32();
-                    // For the appbar callback, wParam holds the ABNotify code. The value 1 is
-                    // ABN_POSCHANGED, and the other notifications fall through with no action.
-                    switch (vall)
+                    // For the appbar callback, wParam holds the ABNotify code. Only ABN_POSCHANGED
+                    // is handled, and the other notifications fall through with no action.
+                    switch (m.WParam.ToInt32())
                     {
-                        case 1:
+                        case (int)ABNotify.ABN_POSCHANGED:
                             // notify of appbar position event
                             if (Dockable)
                             {
@@ -566,7 +564,7 @@ namespace GaltaRio.Sidebar
                 {
                     //Loading table preview widget
                     presentationPaths = GetPresentationFiles(Presentation.PresentationType.Table);
-                    noOfPreN = (presentationPaths.Length);
+                    noOfPreN = presentationPaths.Length;
                     // The slots are walked from 5 down to 1, so each widget is created with its
                     // 1-based slot number, which becomes the last character of its name.
                     while (noOfPreN > 0)
@@ -713,18 +711,15 @@ namespace GaltaRio.Sidebar
         /// </summary>
         private void ReLoadWidgets()
         {
-            const int serialStartNumber = -1;
-            int SerialNumber = serialStartNumber;
             int widgetSerialNumber = -1;
             XPTaskBoxSpecial widgetBoxObj = null;
 
             #region Get GraphPreviewControl Object
-            SerialNumber = 0;
             foreach (Control ctrl in pnlMain.Controls)
             {
                 if (ctrl.GetType() == typeof(XPTaskBoxSpecial))
                 {
-                    if (((XPTaskBoxSpecial)ctrl).Name.Contains("GraphWidget"))
+                    if (ctrl.Name.Contains("GraphWidget"))
                     {
                         widgetBoxObj = (XPTaskBoxSpecial)ctrl;
                         // The slot is the last character of the box name, for example
@@ -736,69 +731,62 @@ namespace GaltaRio.Sidebar
                         // entries by RefreshPresentationList, so index 0 to 4 exists.
                         if (SidebarSetting.GraphVisible && !string.IsNullOrEmpty(SidebarSetting.GraphPresentationTitles[widgetSerialNumber - 1]) && SidebarSetting.GraphVisibility[widgetSerialNumber - 1] == 1)
                         {
-                            ((XPTaskBoxSpecial)ctrl).Enabled = true;
-                            ((XPTaskBoxSpecial)ctrl).Visible = true;
+                            ctrl.Enabled = true;
+                            ctrl.Visible = true;
                         }
                         else
                         {
-                            ((XPTaskBoxSpecial)ctrl).Enabled = false;
-                            ((XPTaskBoxSpecial)ctrl).Visible = false;
+                            ctrl.Enabled = false;
+                            ctrl.Visible = false;
                         }
-                        // SerialNumber is counted here but never used for indexing. The slot
-                        // always comes from the control name.
-                        SerialNumber += 1;
                     }
                 }
             }
             #endregion
 
             #region Get MapPreviewControl Object
-            SerialNumber = 0;
             foreach (Control ctrl in pnlMain.Controls)
             {
                 if (ctrl.GetType() == typeof(XPTaskBoxSpecial))
                 {
-                    if (((XPTaskBoxSpecial)ctrl).Name.Contains("MapWidget"))
+                    if (ctrl.Name.Contains("MapWidget"))
                     {
                         widgetBoxObj = (XPTaskBoxSpecial)ctrl;
                         widgetSerialNumber = int.Parse(widgetBoxObj.Name.Substring(widgetBoxObj.Name.Length - 1));
                         if (SidebarSetting.MapVisible && !string.IsNullOrEmpty(SidebarSetting.MapPresentationTitles[widgetSerialNumber - 1]) && SidebarSetting.MapVisibility[widgetSerialNumber - 1] == 1)
                         {
-                            ((XPTaskBoxSpecial)ctrl).Enabled = true;
-                            ((XPTaskBoxSpecial)ctrl).Visible = true;
+                            ctrl.Enabled = true;
+                            ctrl.Visible = true;
                         }
                         else
                         {
-                            ((XPTaskBoxSpecial)ctrl).Enabled = false;
-                            ((XPTaskBoxSpecial)ctrl).Visible = false;
+                            ctrl.Enabled = false;
+                            ctrl.Visible = false;
                         }
-                        SerialNumber += 1;
                     }
                 }
             }
             #endregion
 
             #region Get TablePreviewControl Object
-            SerialNumber = 0;
             foreach (Control ctrl in pnlMain.Controls)
             {
                 if (ctrl.GetType() == typeof(XPTaskBoxSpecial))
                 {
-                    if (((XPTaskBoxSpecial)ctrl).Name.Contains("TableWidget"))
+                    if (ctrl.Name.Contains("TableWidget"))
                     {
                         widgetBoxObj = (XPTaskBoxSpecial)ctrl;
                         widgetSerialNumber = int.Parse(widgetBoxObj.Name.Substring(widgetBoxObj.Name.Length - 1));
                         if (SidebarSetting.TableVisible && !string.IsNullOrEmpty(SidebarSetting.TablePresentationTitles[widgetSerialNumber - 1]) && SidebarSetting.TableVisibility[widgetSerialNumber - 1] == 1)
                         {
-                            ((XPTaskBoxSpecial)ctrl).Enabled = true;
-                            ((XPTaskBoxSpecial)ctrl).Visible = true;
+                            ctrl.Enabled = true;
+                            ctrl.Visible = true;
                         }
                         else
                         {
-                            ((XPTaskBoxSpecial)ctrl).Enabled = false;
-                            ((XPTaskBoxSpecial)ctrl).Visible = false;
+                            ctrl.Enabled = false;
+                            ctrl.Visible = false;
                         }
-                        SerialNumber += 1;
                     }
                 }
             }
@@ -931,7 +919,6 @@ namespace GaltaRio.Sidebar
             string[] pres = new string[5];
             //Check the sidebar path
             string sidebarpath = SidebarStartupFolder;
-            string presfile = string.Empty;
             string presfolder = string.Empty;
             string presString = string.Empty;
             if (Directory.Exists(sidebarpath))
@@ -963,8 +950,7 @@ namespace GaltaRio.Sidebar
                         string[] fileNames = Directory.GetFiles(presfolder, "*.xls");
                         foreach (string fileName in fileNames)
                         {
-                            presfile = fileName;
-                            pres[i - 1] = presfile;
+                            pres[i - 1] = fileName;
                             //We are required to load first .xls only in a respective preesntation folder.
                             break;
                         }
@@ -989,7 +975,6 @@ namespace GaltaRio.Sidebar
         /// </summary>
         private void RefreshPresentationList()
         {
-            string[] pres = new string[5];
             int difference = SidebarSetting.MapPresentationTitles.Count;
             for (int i = difference; i < 5; i++)
             {
@@ -1084,7 +1069,6 @@ namespace GaltaRio.Sidebar
         /// else expanded</param>
         private void ResetSidebarWidth(bool minimize)
         {
-            int orginalWidth = OriginalFormWidth;
             int primaryDesktopRight = Screen.PrimaryScreen.Bounds.Right;
             int i;
             if (minimize)
@@ -1213,8 +1197,6 @@ namespace GaltaRio.Sidebar
         /// <param name="e"></param>
         private void WidgetBox_Expanded(object sender, EventArgs e)
         {
-            string presPath = string.Empty;
-            string width = string.Empty;
             int serialNumber = 0;
             if (sender != null)
             {
@@ -1477,7 +1459,7 @@ namespace GaltaRio.Sidebar
                     {
                         // The file name without extension is the default title until the loaded
                         // map reports its own title.
-                        if (string.IsNullOrEmpty(SidebarSetting.MapPresentationTitles[MapSerialNumber - 1])) SidebarSetting.MapPresentationTitles[MapSerialNumber - 1] = Path.GetFileNameWithoutExtension(mapPresentationFilePath).ToString();
+                        if (string.IsNullOrEmpty(SidebarSetting.MapPresentationTitles[MapSerialNumber - 1])) SidebarSetting.MapPresentationTitles[MapSerialNumber - 1] = Path.GetFileNameWithoutExtension(mapPresentationFilePath);
                     }
                     pnlMain.Controls.Add(MapWidgetBox);
                 }
@@ -1537,7 +1519,7 @@ namespace GaltaRio.Sidebar
                         }
                     }
                     else
-                        LoadMapObject((MapPreviewControl)sender);
+                        LoadMapObject(objMap);
                 }
             }
         }
@@ -1735,7 +1717,7 @@ namespace GaltaRio.Sidebar
                 //Setting default title for graph presentation
                 if (SidebarSetting.GraphPresentationTitles.Count >= GraphSerialNumber)
                 {
-                    if (string.IsNullOrEmpty(SidebarSetting.GraphPresentationTitles[GraphSerialNumber - 1])) SidebarSetting.GraphPresentationTitles[GraphSerialNumber - 1] = Path.GetFileNameWithoutExtension(presentationFilePath).ToString();
+                    if (string.IsNullOrEmpty(SidebarSetting.GraphPresentationTitles[GraphSerialNumber - 1])) SidebarSetting.GraphPresentationTitles[GraphSerialNumber - 1] = Path.GetFileNameWithoutExtension(presentationFilePath);
                 }
                 pnlMain.Controls.Add(GraphWidgetBox);
             }
@@ -1751,14 +1733,12 @@ namespace GaltaRio.Sidebar
         /// <param name="graphPreviewControl">Graph preview control</param>
         private void LoadGraphObject(GraphPreviewControl graphPreviewControl)
         {
-            string graphPresentationText = string.Empty, prFilePath = String.Empty;
             if (graphPreviewControl.GraphPresentation == null)
             {
                 if (!string.IsNullOrEmpty(Convert.ToString(graphPreviewControl.Tag)))
                 {
                     graphPreviewControl.ShowLoaderImage();
-                    prFilePath = graphPreviewControl.Tag.ToString();
-                    graphPreviewControl.SetGraphPreview(prFilePath);
+                    graphPreviewControl.SetGraphPreview(graphPreviewControl.Tag.ToString());
                 }
             }
         }
