@@ -339,7 +339,7 @@ namespace GaltaRio.Sidebar
                 }
                 catch (Exception ex)
                 {
-                    System.Console.Write(ex.Message.ToString());
+                    System.Console.Write(ex.Message);
                     // A file that fails part way is thrown away whole, not partly used.
                     settings = null;
                 }

@@ -93,7 +93,7 @@ namespace GaltaRio.Sidebar
                 }
                 catch (Exception ex)
                 {
-                    System.Console.Write(ex.Message.ToString());
+                    System.Console.Write(ex.Message);
                     settings = null;
                 }
             }

@@ -68,16 +68,13 @@ namespace GaltaRio.Sidebar
                     // folder no skin is listed, and the lists below are still filled.
                     string skinsFolder = Path.Combine(SidebarStartupFolder, "Skins");
                     string[] skins = Directory.Exists(skinsFolder) ? Directory.GetDirectories(skinsFolder) : new string[0];
-                    string strVal;
                     string[] strArray;
 
                     for (int i = 0; i < skins.Length; i++)
                     {
-                        strVal = skins[i];
-
                         // The last path segment is the folder name, e.g. "...\Skins\Blue" gives
                         // "Blue".
-                        strArray = strVal.Split(new char[] { '\\', '/' });
+                        strArray = skins[i].Split(new char[] { '\\', '/' });
                         if (strArray != null && strArray.Length > 0)
                         {
                             cmbSkins.Items.Add(strArray[strArray.Length - 1]);
@@ -293,8 +290,6 @@ namespace GaltaRio.Sidebar
             if (cmbSkins.SelectedItem != null)
                 SidebarSetting.CurrentSkin = cmbSkins.SelectedItem.ToString();
             
-            SidebarSetting.AutoStart = chkAutoStart.Checked ;
-            
             // Persists all changes made in this dialog, including feed edits and blanked
             // presentation titles.
             SidebarSetting.Save();            
@@ -395,12 +390,11 @@ namespace GaltaRio.Sidebar
                 int itemTag;
                 foreach (ListViewItem listItem in listView.Items)
                 {
-                    item = listItem;
-                    if (item.Checked == true)
+                    if (listItem.Checked)
                     {
                         // The key is the title slot from AddItemsInListView. Tags are unique per
                         // list, so Add does not meet a duplicate key.
-                        itemsToDelete.Add(Convert.ToInt32(item.Tag), item);
+                        itemsToDelete.Add(Convert.ToInt32(listItem.Tag), listItem);
                     }
                 }
 
